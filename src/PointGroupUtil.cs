@@ -16,6 +16,8 @@ namespace DllPointAnalysis
                 return centerPointList;
             }
 
+            // work on a copy so the caller's list keeps its points
+            pointList = new List<Point>(pointList);
             // Each pass builds one group from the first remaining point and emits its centre, so
             // the result has one point per group.
             while( pointList.Count > 0 )

@@ -14,6 +14,7 @@ namespace DllPointAnalysis.Tests
             List<Point> pointList = new List<Point> { new Point(0, 0), new Point(10, 10), new Point(2, 0), new Point(10, 12) };
 
             Assert.Equal(new List<Point> { new Point(1, 0), new Point(10, 11) }, PointGroupUtil.groupPoint(pointList, 2));
+            Assert.Equal(new List<Point> { new Point(0, 0), new Point(10, 10), new Point(2, 0), new Point(10, 12) }, pointList);
         }
 
         [Fact]
