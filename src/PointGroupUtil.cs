@@ -52,7 +52,7 @@ namespace DllPointAnalysis
                     for (int searchIndex = 0; searchIndex < searchGroupList.Count; searchIndex++)
                     {
                         Point searchGroup = searchGroupList[searchIndex];
-                        float dist = getDistnace(objGroup, searchGroup);
+                        float dist = getDistance(objGroup, searchGroup);
                         if (dist <= distValve)
                         {
                             flag = true;
@@ -66,7 +66,7 @@ namespace DllPointAnalysis
                 }
             }
         }
-        private static float getDistnace(Point p1, Point p2)
+        private static float getDistance(Point p1, Point p2)
         {
             // Euclidean distance; e.g. (0,0) to (3,4) gives 5.
             return (float)Math.Sqrt((p1.X - p2.X) * (p1.X - p2.X) + (p1.Y - p2.Y) * (p1.Y - p2.Y));
